@@ -29,4 +29,31 @@ namespace SPACommon
         BoolFields      = 0x10,
         StringFields    = 0x20
     }
+
+    /// <summary>
+    /// Task Constraint Type
+    /// <p>The constraint types of Microsoft Project, with its values.</p>
+    /// </summary>
+    public enum ConstraintType
+    {
+        AsSoonAsPossible,
+        AsLateAsPossible,
+        MustStartOn,
+        MustFinishOn,
+        StartNoEarlierThan,
+        StartNoLaterThan,
+        FinishNoEarlierThan,
+        FinishNoLaterThan
+    }
+
+    /// <summary>
+    /// Resource Cost Accrual
+    /// <p>When a resource's costs are charged, with Microsoft Project's values.</p>
+    /// </summary>
+    public enum AccrueAt
+    {
+        Start       = 1,
+        End         = 2,
+        Prorated    = 3
+    }
 }

@@ -1,0 +1,61 @@
+namespace SPACommon
+{
+    /// <summary>
+    /// Criteria Field Type
+    /// <p>The task fields that a criteria or a tool can key or read on.</p>
+    /// </summary>
+    public enum CriteriaFieldType
+    {
+        UID,
+        Num001,
+        Num002,
+        Num003,
+        Num004,
+        Num005,
+        Num006,
+        Num007,
+        Num008,
+        Num009,
+        Num010,
+        Num011,
+        Num012,
+        Num013,
+        Num014,
+        Num015,
+        Num016,
+        Num017,
+        Num018,
+        Num019,
+        Num020,
+        Text001,
+        Text002,
+        Text003,
+        Text004,
+        Text005,
+        Text006,
+        Text007,
+        Text008,
+        Text009,
+        Text010,
+        Text011,
+        Text012,
+        Text013,
+        Text014,
+        Text015,
+        Text016,
+        Text017,
+        Text018,
+        Text019,
+        Text020,
+        Text021,
+        Text022,
+        Text023,
+        Text024,
+        Text025,
+        Text026,
+        Text027,
+        Text028,
+        Text029,
+        Text030
+    }
+}

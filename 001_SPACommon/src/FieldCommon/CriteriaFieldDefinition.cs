@@ -1,0 +1,6 @@
+namespace FieldCommon
+{
+    public class CriteriaFieldDefinition
+    {
+    }
+}

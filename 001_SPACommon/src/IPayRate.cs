@@ -1,0 +1,6 @@
+namespace SPACommon
+{
+    public interface IPayRate
+    {
+    }
+}

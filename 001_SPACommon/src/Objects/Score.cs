@@ -1,0 +1,6 @@
+namespace SPACommon.Objects
+{
+    public class Score
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace SPACommon.Objects
+{
+    public class TaskExtractionArgs : EventArgs
+    {
+    }
+}
