@@ -1,0 +1,7 @@
+namespace SPAInternal
+{
+    public enum LogType
+    {
+        NewFileEachRun
+    }
+}
