@@ -44,7 +44,7 @@ namespace Microsoft.Office.Interop.MSProject
             }
         }
 
-        // An object member holds a date or "NA" where it is unset as "NA", else a number (minutes or cost).
+        // An object member that is "NA" when unset holds a date or "NA"; any other object member holds a number (minutes or cost).
         private static object ReadValue(string cell, Type type, object unset)
         {
             if (type != typeof(object))
