@@ -10,8 +10,8 @@ namespace SPA.Tools.filecompare
 {
     internal class ScheduleCompareTool
     {
-        readonly Microsoft.Office.Interop.MSProject.Project project1;
-        readonly Microsoft.Office.Interop.MSProject.Project project2;
+        readonly Project project1;
+        readonly Project project2;
 
         CriteriaFieldType p1UniqueFieldType;
         CriteriaFieldType p2UniqueFieldType;
@@ -62,21 +62,19 @@ namespace SPA.Tools.filecompare
             BackgroundWorkerEx worker
             )
         {
-            PCUtil pCUtil = new PCUtil();
+            Application app = new PCUtil().LaunchProject();
 
-            Microsoft.Office.Interop.MSProject.Application _app = pCUtil.LaunchProject();
-
-            if (_app != null)
+            if (app != null)
             {
-                ProjectUtils.TryOpenFile(_app, projectFile1, false);
-                this.project1 = _app.ActiveProject;
-                _app.SelectAll();
-                ProjectUtils.TryShowAllTasks(_app);
+                ProjectUtils.TryOpenFile(app, projectFile1, false);
+                this.project1 = app.ActiveProject;
+                app.SelectAll();
+                ProjectUtils.TryShowAllTasks(app);
 
-                ProjectUtils.TryOpenFile(_app, projectFile2, false);
-                this.project2 = _app.ActiveProject;
-                _app.SelectAll();
-                ProjectUtils.TryShowAllTasks(_app);
+                ProjectUtils.TryOpenFile(app, projectFile2, false);
+                this.project2 = app.ActiveProject;
+                app.SelectAll();
+                ProjectUtils.TryShowAllTasks(app);
             }
 
             this.p1UniqueFieldType = p1UniqueFieldType;
@@ -313,7 +311,7 @@ namespace SPA.Tools.filecompare
             AmountCompleted = 10;
             PostProgress((int)AmountCompleted, "");
 
-            foreach (Microsoft.Office.Interop.MSProject.Task p1t in project1.Tasks)
+            foreach (Task p1t in project1.Tasks)
             {
 
                 
@@ -334,7 +332,7 @@ namespace SPA.Tools.filecompare
             AmountCompleted = 20;
             PostProgress((int)AmountCompleted, "");
 
-            foreach (Microsoft.Office.Interop.MSProject.Task p2t in project2.Tasks)
+            foreach (Task p2t in project2.Tasks)
             {
              
                 if (p2t != null)
